@@ -74,8 +74,8 @@ public static class UIRender
 
 	public static void RenderMainMenu()
 	{
-		float aspectScreen = (float)Screen.width / (float)Screen.height;
-		float aspectImage = (float)MainMenuBackground.width / (float)MainMenuBackground.height;
+		float aspectScreen = (float)Screen.width / Screen.height;
+		float aspectImage = (float)MainMenuBackground.width / MainMenuBackground.height;
 
 		float width = Screen.width;
 		float height = Screen.height;
